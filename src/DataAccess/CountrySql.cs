@@ -1,0 +1,7 @@
+namespace DataAccess
+{
+    // PlaceControl creates one and calls nothing on it.
+    public class CountrySql
+    {
+    }
+}
