@@ -114,6 +114,7 @@ namespace PlaceManagement
             try
             {
                 int index = e.RowIndex;
+                image1Str = image2Str = image3Str = image4Str = "";
                 // Columns are read by position, so the select result must keep this order: 0 id, 1
                 // address, 2 name, 4 description, 5 phone, 6 fax, 7 X, 8 Y, 9 province id, 10 to
                 // 13 image paths, 14 view level.
@@ -218,10 +219,8 @@ namespace PlaceManagement
 
         private void addBtn_Click(object sender, EventArgs e)
         {
-            loadImage();
             // float.Parse and Convert.ToInt32 throw on empty or non-numeric X, Y or view level
-            // text, and this handler has no catch; images are copied by loadImage before this line
-            // runs.
+            // text, and this handler has no catch.
             objPlace = new Travel_Object.Place(addressTxt.Text, nameTxt.Text, descriptionTxt.Text, phoneNumberTxt.Text, faxTxt.Text, float.Parse(xTxt.Text), float.Parse(yTxt.Text), Convert.ToInt32(provinceCmb.SelectedValue), image1Str, image2Str, image3Str, image4Str, Convert.ToInt32(viewTxt.Text));
             // The insert goes to the category chosen in placeCategoryCmb2, while the grid is
             // reloaded from placeCategoryCmb1, so a place added to another category does not show
@@ -233,6 +232,14 @@ namespace PlaceManagement
             }
             else
             {
+                // The pictures go into the folder of the id the insert gave the new place.
+                placeId = objPlace.Id;
+                loadImage();
+                objPlace.Image1 = image1Str;
+                objPlace.Image2 = image2Str;
+                objPlace.Image3 = image3Str;
+                objPlace.Image4 = image4Str;
+                objPlaceSql.update(objPlace, placeCategoryCmb2.SelectedItem.ToString());
                 addBtn.Enabled = false;
                 saveBtn.Enabled = false;
                 resetBtn.Enabled = false;
@@ -352,15 +359,14 @@ namespace PlaceManagement
             // absolute under Application.StartupPath.
             string link = placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId;
             MessageBox.Show(link);
-            // The folder is keyed by placeId, which is the id of the last grid row entered; when
-            // adding a new place this is not the new record's id, since it is only read from the
-            // grid.
+            // The folder is keyed by placeId: the row last entered in the grid, or the place just
+            // inserted.
             if (!System.IO.Directory.Exists(Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId))
             {
                 System.IO.Directory.CreateDirectory(Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId);
             }
-            // File.Exists is false for an empty string and for a path already rewritten to the
-            // relative link, so a slot left untouched keeps its old value and is not copied again.
+            // File.Exists is false for an empty string, so a slot left untouched stays "" and
+            // PlaceSql.update keeps its stored picture; entering a grid row clears the paths.
             if (System.IO.File.Exists(image1Str))
             {
                 string fileName = image1Str;
