@@ -133,9 +133,9 @@ namespace PlaceManagement
                 // This sets the selection through the province id, which works because
                 // comboBoxLoad binds ValueMember to ProvinceId.
                 provinceCmb.SelectedValue = placeDgv.Rows[index].Cells[9].Value;
-                // An empty image cell falls back to the default picture; a DBNull value turns into
-                // an empty string through ToString, so it takes the same path.
-                if (placeDgv.Rows[index].Cells[10].Value.ToString() != "")
+                // An empty image cell, or one whose file is missing, falls back to the default
+                // picture; a DBNull value turns into an empty string through ToString.
+                if (System.IO.File.Exists(placeDgv.Rows[index].Cells[10].Value.ToString()))
                 {
                     placeImg1.Load(placeDgv.Rows[index].Cells[10].Value.ToString());
                 }
@@ -143,7 +143,7 @@ namespace PlaceManagement
                 {
                     placeImg1.Load("place/default.png");
                 }
-                if (placeDgv.Rows[index].Cells[11].Value.ToString() != "")
+                if (System.IO.File.Exists(placeDgv.Rows[index].Cells[11].Value.ToString()))
                 {
                     placeImg2.Load(placeDgv.Rows[index].Cells[11].Value.ToString());
                 }
@@ -151,7 +151,7 @@ namespace PlaceManagement
                 {
                     placeImg2.Load("place/default.png");
                 }
-                if (placeDgv.Rows[index].Cells[12].Value.ToString() != "")
+                if (System.IO.File.Exists(placeDgv.Rows[index].Cells[12].Value.ToString()))
                 {
                     placeImg3.Load(placeDgv.Rows[index].Cells[12].Value.ToString());
                 }
@@ -159,7 +159,7 @@ namespace PlaceManagement
                 {
                     placeImg3.Load("place/default.png");
                 }
-                if (placeDgv.Rows[index].Cells[13].Value.ToString() != "")
+                if (System.IO.File.Exists(placeDgv.Rows[index].Cells[13].Value.ToString()))
                 {
                     placeImg4.Load(placeDgv.Rows[index].Cells[13].Value.ToString());
                 }
@@ -219,9 +219,13 @@ namespace PlaceManagement
 
         private void addBtn_Click(object sender, EventArgs e)
         {
-            // float.Parse and Convert.ToInt32 throw on empty or non-numeric X, Y or view level
-            // text, and this handler has no catch.
-            objPlace = new Travel_Object.Place(addressTxt.Text, nameTxt.Text, descriptionTxt.Text, phoneNumberTxt.Text, faxTxt.Text, float.Parse(xTxt.Text), float.Parse(yTxt.Text), Convert.ToInt32(provinceCmb.SelectedValue), image1Str, image2Str, image3Str, image4Str, Convert.ToInt32(viewTxt.Text));
+            // X, Y and view level are checked before anything is stored.
+            if (!float.TryParse(xTxt.Text, out float x) || !float.TryParse(yTxt.Text, out float y) || !int.TryParse(viewTxt.Text, out int view))
+            {
+                MessageBox.Show("X, Y and view level must be numbers!");
+                return;
+            }
+            objPlace = new Travel_Object.Place(addressTxt.Text, nameTxt.Text, descriptionTxt.Text, phoneNumberTxt.Text, faxTxt.Text, x, y, Convert.ToInt32(provinceCmb.SelectedValue), image1Str, image2Str, image3Str, image4Str, view);
             // The insert goes to the category chosen in placeCategoryCmb2, while the grid is
             // reloaded from placeCategoryCmb1, so a place added to another category does not show
             // until the list category is switched.
@@ -251,8 +255,14 @@ namespace PlaceManagement
 
         private void saveBtn_Click(object sender, EventArgs e)
         {
+            // X, Y and view level are checked before any picture is copied.
+            if (!float.TryParse(xTxt.Text, out float x) || !float.TryParse(yTxt.Text, out float y) || !int.TryParse(viewTxt.Text, out int view))
+            {
+                MessageBox.Show("X, Y and view level must be numbers!");
+                return;
+            }
             loadImage();
-            Travel_Object.Place tempPlace = new Travel_Object.Place(addressTxt.Text, nameTxt.Text, descriptionTxt.Text, phoneNumberTxt.Text, faxTxt.Text, float.Parse(xTxt.Text), float.Parse(yTxt.Text), Convert.ToInt32(provinceCmb.SelectedValue), image1Str, image2Str, image3Str, image4Str, Convert.ToInt32(viewTxt.Text));
+            Travel_Object.Place tempPlace = new Travel_Object.Place(addressTxt.Text, nameTxt.Text, descriptionTxt.Text, phoneNumberTxt.Text, faxTxt.Text, x, y, Convert.ToInt32(provinceCmb.SelectedValue), image1Str, image2Str, image3Str, image4Str, view);
             // The update targets the id of the row last entered in the grid, not anything typed in
             // the form.
             tempPlace.Id = placeId;
@@ -358,7 +368,6 @@ namespace PlaceManagement
             // PictureBox.Load, which resolves it against the working directory; the copy target is
             // absolute under Application.StartupPath.
             string link = placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId;
-            MessageBox.Show(link);
             // The folder is keyed by placeId: the row last entered in the grid, or the place just
             // inserted.
             if (!System.IO.Directory.Exists(Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId))
@@ -366,8 +375,9 @@ namespace PlaceManagement
                 System.IO.Directory.CreateDirectory(Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId);
             }
             // File.Exists is false for an empty string, so a slot left untouched stays "" and
-            // PlaceSql.update keeps its stored picture; entering a grid row clears the paths.
-            if (System.IO.File.Exists(image1Str))
+            // PlaceSql.update keeps its stored picture; entering a grid row clears the paths. A slot
+            // that already holds this place's link (after a refused Save) is not copied onto itself.
+            if (System.IO.File.Exists(image1Str) && image1Str != link + "/0.png")
             {
                 string fileName = image1Str;
                 // Every slot is written as .png with overwrite on, whatever the source format;
@@ -376,19 +386,19 @@ namespace PlaceManagement
                 System.IO.File.Copy(fileName, Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId + "/0.png", true);
                 image1Str = link + "/0.png";
             }
-            if (System.IO.File.Exists(image2Str))
+            if (System.IO.File.Exists(image2Str) && image2Str != link + "/1.png")
             {
                 string fileName = image2Str;
                 System.IO.File.Copy(fileName, Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId + "/1.png", true);
                 image2Str = link + "/1.png";
             }
-            if (System.IO.File.Exists(image3Str))
+            if (System.IO.File.Exists(image3Str) && image3Str != link + "/2.png")
             {
                 string fileName = image3Str;
                 System.IO.File.Copy(fileName, Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId + "/2.png", true);
                 image3Str = link + "/2.png";
             }
-            if (System.IO.File.Exists(image4Str))
+            if (System.IO.File.Exists(image4Str) && image4Str != link + "/3.png")
             {
                 string fileName = image4Str;
                 System.IO.File.Copy(fileName, Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId + "/3.png", true);

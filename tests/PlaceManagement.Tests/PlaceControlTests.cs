@@ -176,6 +176,10 @@ namespace PlaceManagement.Tests
             add("Hotels", "Sea Hotel");
             add("Hotels", "Sea Hotel");
             Assert.Contains("This place already have in DB!", messages);
+            click("newPlaceBtn");
+            find<TextBox>("nameTxt").Text = "Hill Hotel";
+            click("addBtn");
+            Assert.Contains("X, Y and view level must be numbers!", messages);
             Assert.Single(new PlaceSql().select(0, "Hotels").Rows.Cast<DataRow>());
 
             messages.Clear();
@@ -185,10 +189,11 @@ namespace PlaceManagement.Tests
         }
 
         [Fact]
-        public void SaveAfterEditChangesTheRowKeepsItsPicturesAndRefusesATakenName()
+        public void SaveAfterEditChangesTheRowKeepsItsPicturesAndRefusesATakenNameOrAnEmptyX()
         {
             list("Hotels");
-            add("Hotels", "Sea Hotel", picture(Color.Red));
+            string red = picture(Color.Red), green = picture(Color.Green);
+            add("Hotels", "Sea Hotel", red);
             add("Hotels", "Hill Hotel");
             string link = (string)row("Hotels", "Sea Hotel")["image1"];
             select("Sea Hotel");
@@ -204,9 +209,21 @@ namespace PlaceManagement.Tests
             select("Hill Hotel");
             click("editPlaceBtn");
             find<TextBox>("nameTxt").Text = "Sea Hotel";
+            pick(green);
             click("saveBtn");
             Assert.Contains("This place already have in DB!", messages);
             Assert.Equal(new object[] { "Sea Hotel", "Hill Hotel" }, names());
+            find<TextBox>("nameTxt").Text = "Hill Hotel";
+            click("saveBtn");
+            Assert.Equal(File.ReadAllBytes(green), bytes(row("Hotels", "Hill Hotel")));
+
+            select("Sea Hotel");
+            click("editPlaceBtn");
+            pick(green);
+            find<TextBox>("xTxt").Text = "";
+            click("saveBtn");
+            Assert.Contains("X, Y and view level must be numbers!", messages);
+            Assert.Equal(File.ReadAllBytes(red), bytes(row("Hotels", "Sea Hotel")));
         }
 
         [Fact]
