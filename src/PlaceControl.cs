@@ -379,29 +379,25 @@ namespace PlaceManagement
             // that already holds this place's link (after a refused Save) is not copied onto itself.
             if (System.IO.File.Exists(image1Str) && image1Str != link + "/0.png")
             {
-                string fileName = image1Str;
                 // Every slot is written as .png with overwrite on, whatever the source format;
                 // slots 1 to 4 map to 0.png to 3.png. For example, category Hotels and placeId 7
                 // put slot 2 at Hotels/7/1.png.
-                System.IO.File.Copy(fileName, Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId + "/0.png", true);
+                System.IO.File.Copy(image1Str, Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId + "/0.png", true);
                 image1Str = link + "/0.png";
             }
             if (System.IO.File.Exists(image2Str) && image2Str != link + "/1.png")
             {
-                string fileName = image2Str;
-                System.IO.File.Copy(fileName, Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId + "/1.png", true);
+                System.IO.File.Copy(image2Str, Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId + "/1.png", true);
                 image2Str = link + "/1.png";
             }
             if (System.IO.File.Exists(image3Str) && image3Str != link + "/2.png")
             {
-                string fileName = image3Str;
-                System.IO.File.Copy(fileName, Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId + "/2.png", true);
+                System.IO.File.Copy(image3Str, Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId + "/2.png", true);
                 image3Str = link + "/2.png";
             }
             if (System.IO.File.Exists(image4Str) && image4Str != link + "/3.png")
             {
-                string fileName = image4Str;
-                System.IO.File.Copy(fileName, Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId + "/3.png", true);
+                System.IO.File.Copy(image4Str, Application.StartupPath + "/" + placeCategoryCmb2.SelectedItem.ToString() + "/" + placeId + "/3.png", true);
                 image4Str = link + "/3.png";
             }
         }
