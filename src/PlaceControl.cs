@@ -192,8 +192,8 @@ namespace PlaceManagement
 
         private void deletePlaceBtn_Click(object sender, EventArgs e)
         {
-            var comf = MessageBox.Show("Do you want to delete this record?", "Confrim delete", MessageBoxButtons.YesNo);
-            if (comf == DialogResult.Yes)
+            var confirm = MessageBox.Show("Do you want to delete this record?", "Confrim delete", MessageBoxButtons.YesNo);
+            if (confirm == DialogResult.Yes)
             {
                 // The category text is handed to PlaceSql together with the record, so the combo
                 // items must match whatever names PlaceSql expects.
